@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+
+namespace RuneScape_Interface_Maker
+{
+    public class ClassScanner
+    {
+        public static bool HasMethod(String text, String name, String methodType, String[] parameterTypes)
+        {
+            String method = methodType + " " + name;
+
+            text = text.Replace("\r", "");
+
+            String[] lines = text.Split('\n');
+
+            bool reachedMethod = false;
+            String methodLine = "";
+
+            foreach (String line in lines)
+            {
+                if (line.Contains(method))
+                {
+                    reachedMethod = true;
+                    methodLine = line;
+                    break;
+                }
+            }
+
+            if (!reachedMethod)
+                return false;
+
+            String args = methodLine.Substring(methodLine.IndexOf('(') + 1);
+            int startIndex = methodLine.IndexOf('(') + 1;
+
+            //First split into types
+
+            String[] types = args.Split(',');
+
+            bool matched = true;
+
+            if (types.Length > parameterTypes.Length)
+            {
+
+            }
+            else
+            {
+                for (int i = 0; i < types.Length; i ++)
+                {
+                    String type = types[i];
+                    if (!type.Split(' ')[1].Equals(parameterTypes[i]))
+                    {
+                        matched = false;
+                    }
+                }
+            }
+
+            if (!matched)
+            {
+                int test = -1;
+                int found = HasMethod(text, name, methodType, types, ref startIndex);
+
+                if (found != 1 && found != 0)
+                {
+                    int d;
+                    do
+                    {
+                        d = HasMethod(text, name, methodType, types, ref startIndex);
+                        test = d;
+
+                    } while (d == 2);
+                }
+                if (test == 0)
+                    return false;
+                if (test == 1)
+                    return true;
+                
+            }
+            return true;
+        }
+
+        public static int HasMethod(String text, String name, String methodType, String[] parameterTypes, ref int startIndex)
+        {
+            String method = methodType + " " + name;
+
+            if (!(startIndex < text.Length - 1))
+                return 0;
+
+            text = text.Substring(startIndex);
+
+            text = text.Replace("\r", "");
+
+            String[] lines = text.Split('\n');
+
+            bool reachedMethod = false;
+            String methodLine = "";
+
+            foreach (String line in lines)
+            {
+                if (line.Contains(method))
+                {
+                    reachedMethod = true;
+                    methodLine = line;
+                    break;
+                }
+            }
+
+            if (!reachedMethod)
+                return 0;
+
+            String args = methodLine.Substring(methodLine.IndexOf('(') + 1);
+
+            startIndex = methodLine.IndexOf('(') + 1;
+
+            //First split into types
+
+            String[] types = args.Split(',');
+
+            for (int i = 0; i < types.Length; i++)
+            {
+                String type = types[i].Split(' ')[0];
+                String requiredType = parameterTypes[i].Split(' ')[0];
+                if (!type.Equals(requiredType))
+                {
+                    return 2;
+                }
+            }
+
+            return 1;
+        }
+        public static String readClass(String filename)
+        {
+            StreamReader r = new StreamReader(File.OpenRead(filename));
+            String data = r.ReadToEnd();
+            r.Close();
+            return data;
+        }
+    }
+}
