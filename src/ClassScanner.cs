@@ -30,7 +30,7 @@ namespace RuneScape_Interface_Maker
                 return false;
 
             String args = methodLine.Substring(methodLine.IndexOf('(') + 1);
-            int startIndex = methodLine.IndexOf('(') + 1;
+            int startIndex = text.IndexOf(method) + 1;
 
             //First split into types
 
@@ -38,16 +38,16 @@ namespace RuneScape_Interface_Maker
 
             bool matched = true;
 
-            if (types.Length > parameterTypes.Length)
+            if (types.Length != parameterTypes.Length)
             {
-
+                matched = false;
             }
             else
             {
                 for (int i = 0; i < types.Length; i ++)
                 {
                     String type = types[i];
-                    if (!type.Split(' ')[1].Equals(parameterTypes[i]))
+                    if (!type.Trim().Split(' ')[0].Equals(parameterTypes[i]))
                     {
                         matched = false;
                     }
@@ -56,15 +56,15 @@ namespace RuneScape_Interface_Maker
 
             if (!matched)
             {
-                int test = -1;
-                int found = HasMethod(text, name, methodType, types, ref startIndex);
+                int found = HasMethod(text, name, methodType, parameterTypes, ref startIndex);
+                int test = found;
 
                 if (found != 1 && found != 0)
                 {
                     int d;
                     do
                     {
-                        d = HasMethod(text, name, methodType, types, ref startIndex);
+                        d = HasMethod(text, name, methodType, parameterTypes, ref startIndex);
                         test = d;
 
                     } while (d == 2);
@@ -109,15 +109,18 @@ namespace RuneScape_Interface_Maker
 
             String args = methodLine.Substring(methodLine.IndexOf('(') + 1);
 
-            startIndex = methodLine.IndexOf('(') + 1;
+            startIndex += text.IndexOf(method) + 1;
 
             //First split into types
 
             String[] types = args.Split(',');
 
+            if (types.Length != parameterTypes.Length)
+                return 2;
+
             for (int i = 0; i < types.Length; i++)
             {
-                String type = types[i].Split(' ')[0];
+                String type = types[i].Trim().Split(' ')[0];
                 String requiredType = parameterTypes[i].Split(' ')[0];
                 if (!type.Equals(requiredType))
                 {

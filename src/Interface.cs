@@ -25,12 +25,13 @@ namespace RuneScape_Interface_Maker
 
         /// <summary>
         /// Copy constructor. The children are cloned one by one, but the same image object is
-        /// shared. imageLocation is not copied and stays empty.
+        /// shared, together with its imageLocation.
         /// </summary>
         public Interface(Interface from)
         {
             size = from.size;
             img = from.img;
+            imageLocation = from.imageLocation;
             foreach (RSControl r in from.Controls)
             {
                 CreateControl((RSControl)r.Clone());

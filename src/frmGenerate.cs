@@ -134,8 +134,8 @@ namespace RuneScape_Interface_Maker
                 if (step == 5)
                 {
                     //Copy files
-                    if (!Directory.Exists(txtFolder.Text + @"\Interface Images\" + txtIntName.Text))
-                        Directory.CreateDirectory(txtFolder.Text + @"\Interface Images\" + txtIntName.Text);
+                    if (!Directory.Exists(Path.Combine(txtFolder.Text, "Interface Images", txtIntName.Text)))
+                        Directory.CreateDirectory(Path.Combine(txtFolder.Text, "Interface Images", txtIntName.Text));
                     // The root control is handled on its own because copySprite only walks its
                     // child controls.
                     copyImageNoLoop(intControl);
@@ -248,11 +248,11 @@ namespace RuneScape_Interface_Maker
             // file name.
             if (loc == "Resources.Button")
             {
-                i.Save(txtFolder.Text + @"\Interface Images\" + txtIntName.Text + @"\DefaultButton.PNG");
+                i.Save(Path.Combine(txtFolder.Text, "Interface Images", txtIntName.Text, "DefaultButton.PNG"));
             }
             else if (loc == "Resources.Item")
             {
-                i.Save(txtFolder.Text + @"\Interface Images\" + txtIntName.Text + @"\DefaultItem.PNG");
+                i.Save(Path.Combine(txtFolder.Text, "Interface Images", txtIntName.Text, "DefaultItem.PNG"));
             }
 
 
@@ -262,11 +262,11 @@ namespace RuneScape_Interface_Maker
                 // image is saved instead, under the same name.
                 try
                 {
-                    File.Copy(loc, txtFolder.Text + @"\Interface Images\" + txtIntName.Text + @"\" + CodeGenerator.getImageName(loc), true);
+                    File.Copy(loc, Path.Combine(txtFolder.Text, "Interface Images", txtIntName.Text, CodeGenerator.getImageName(loc)), true);
                 }
                 catch (Exception)
                 {
-                    i.Save(txtFolder.Text + @"\Interface Images\" + txtIntName.Text + @"\" + CodeGenerator.getImageName(loc));
+                    i.Save(Path.Combine(txtFolder.Text, "Interface Images", txtIntName.Text, CodeGenerator.getImageName(loc)));
                 }
             }
         }

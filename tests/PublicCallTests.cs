@@ -1,0 +1,56 @@
+using System.Drawing;
+using System.IO;
+using Xunit;
+
+namespace RuneScape_Interface_Maker.Tests
+{
+    public class PublicCallTests
+    {
+        const string OneMethod = "public class A {\r\n    public static void addText(int id, String text) {\r\n    }\r\n}\r\n";
+        const string Overloads = "public class A {\n    public static void addText(String text) {\n    }\n\n    public static void addText(int id, String text) {\n    }\n}\n";
+
+        [Fact]
+        public void HasMethodMatchesTypeNameAndParameterTypesIncludingALaterOverload()
+        {
+            Assert.True(ClassScanner.HasMethod(OneMethod, "addText", "void", new[] { "int", "String" }));
+            Assert.True(ClassScanner.HasMethod(Overloads, "addText", "void", new[] { "String" }));
+            Assert.True(ClassScanner.HasMethod(Overloads, "addText", "void", new[] { "int", "String" }));
+
+            Assert.False(ClassScanner.HasMethod(OneMethod, "addText", "void", new[] { "String", "int" }));
+            Assert.False(ClassScanner.HasMethod(OneMethod, "addText", "void", new[] { "int" }));
+            Assert.False(ClassScanner.HasMethod(OneMethod, "addText", "void", new[] { "int", "String", "int" }));
+            Assert.False(ClassScanner.HasMethod(Overloads, "addText", "void", new[] { "int", "int" }));
+            Assert.False(ClassScanner.HasMethod(OneMethod, "addText", "int", new[] { "int", "String" }));
+            Assert.False(ClassScanner.HasMethod(OneMethod, "addSprite", "void", new[] { "int", "String" }));
+        }
+
+        [Fact]
+        public void ReadClassGivesTheFilesText()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, OneMethod);
+            Assert.Equal(OneMethod, ClassScanner.readClass(file));
+        }
+
+        [Fact]
+        public void CopiedInterfaceKeepsSizeImageImageLocationLocationAndChildren()
+        {
+            Interface from = new Interface();
+            from.ImageLocation = "Resources.Button";
+            from.Size = new Size(300, 200);
+            from.Location = new Point(7, 9);
+            RSLabel label = new RSLabel { Text = "Hi" };
+            from.CreateControl(label);
+
+            Interface copy = new Interface(from);
+            Assert.Equal("Resources.Button", copy.ImageLocation);
+            Assert.Same(from.Image, copy.Image);
+            Assert.Equal(new Size(300, 200), copy.Size);
+            Assert.Equal(new Point(7, 9), copy.Location);
+            RSLabel child = Assert.IsType<RSLabel>(Assert.Single(copy.Controls));
+            Assert.NotSame(label, child);
+            Assert.Equal("Hi", child.Text);
+            Assert.Same(copy, child.Owner);
+        }
+    }
+}
