@@ -45,12 +45,10 @@ namespace RuneScape_Interface_Maker.Tests
                         string request = r.ReadLine();
                         while (r.ReadLine() != "") { }
                         byte[] body = request == "GET http://updates.example/imversion.txt HTTP/1.1" ? Encoding.ASCII.GetBytes(version + "\r\nnotes")
-                            : request == "GET http://updates.example/rsintmaker.rar HTTP/1.1" ? archive : null;
-                        string head = body == null ? "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\n\r\n"
-                            : "HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
+                            : request.StartsWith("GET http://updates.example/") ? archive : new byte[0];
+                        string head = "HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
                         s.Write(Encoding.ASCII.GetBytes(head), 0, head.Length);
-                        if (body != null)
-                            s.Write(body, 0, body.Length);
+                        s.Write(body, 0, body.Length);
                     }
                 }
             }

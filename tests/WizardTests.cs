@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -150,11 +151,11 @@ namespace RuneScape_Interface_Maker.Tests
                 panel.CreateControl(c);
             CodeGenerator g = new CodeGenerator();
             g.generateCode("all", 1, design);
-            var called = new System.Collections.Generic.SortedSet<string>();
+            SortedSet<string> called = new SortedSet<string>();
             foreach (Match m in Regex.Matches(g.generatedCode, @"(\w+)\("))
                 called.Add(m.Groups[1].Value);
             called.Remove("all");
-            Assert.Equal(new System.Collections.Generic.SortedSet<string>(Array.ConvertAll(helpers, h => (string)h[0])), called);
+            Assert.Equal(new SortedSet<string>(Array.ConvertAll(helpers, h => (string)h[0])), called);
         }
 
         [Fact]
@@ -187,8 +188,9 @@ namespace RuneScape_Interface_Maker.Tests
             wizard.Close();
 
             string images = Path.Combine(client, "Interface Images", "shop");
-            Assert.Equal(new[] { "DefaultButton.PNG", "DefaultItem.PNG", "back.png", "sprite.png" },
-                Array.ConvertAll(Directory.GetFiles(images), f => Path.GetFileName(f)).OrderBy());
+            string[] files = Array.ConvertAll(Directory.GetFiles(images), f => Path.GetFileName(f));
+            Array.Sort(files, StringComparer.Ordinal);
+            Assert.Equal(new[] { "DefaultButton.PNG", "DefaultItem.PNG", "back.png", "sprite.png" }, files);
             Assert.Single(Directory.GetFileSystemEntries(client));
             using (Image copied = Image.FromFile(Path.Combine(images, "DefaultButton.PNG")))
                 Assert.Equal(Properties.Resources.Button.Size, copied.Size);
@@ -204,15 +206,6 @@ namespace RuneScape_Interface_Maker.Tests
                 Reflect.Call(line, "OnPaint", new PaintEventArgs(g, new Rectangle(0, 0, 401, 10)));
             Assert.Equal(SystemColors.ControlDark.ToArgb(), b.GetPixel(200, 5).ToArgb());
             Assert.Equal(0, b.GetPixel(200, 2).A);
-        }
-    }
-
-    static class Sorting
-    {
-        public static string[] OrderBy(this string[] a)
-        {
-            Array.Sort(a, StringComparer.Ordinal);
-            return a;
         }
     }
 }
