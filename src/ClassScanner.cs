@@ -34,7 +34,7 @@ namespace RuneScape_Interface_Maker
 
             //First split into types
 
-            String[] types = args.Split(',');
+            String[] types = args.Split(')')[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             bool matched = true;
 
@@ -113,7 +113,7 @@ namespace RuneScape_Interface_Maker
 
             //First split into types
 
-            String[] types = args.Split(',');
+            String[] types = args.Split(')')[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
             if (types.Length != parameterTypes.Length)
                 return 2;

@@ -94,7 +94,7 @@ namespace RuneScape_Interface_Maker
                 else if (value == "Resources.Item") {
                     img = RuneScape_Interface_Maker.Properties.Resources.itemspr;
                 }
-                else if (value == "None")
+                else if (value == "None" || value == "")
                 {
                     img = new Bitmap(size.Width, size.Height);
                 }

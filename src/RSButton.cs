@@ -81,7 +81,7 @@ namespace RuneScape_Interface_Maker
                 }
                 else if (value == "None")
                 {
-                    img = new Bitmap(size.Width, size.Height);
+                    img = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
                 }
                 else
                 {

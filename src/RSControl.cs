@@ -29,7 +29,11 @@ namespace RuneScape_Interface_Maker
 
         public object Clone()
         {
-            return this.MemberwiseClone();
+            RSControl c = (RSControl)this.MemberwiseClone();
+            c.controls = new List<RSControl>();
+            foreach (RSControl r in this.controls)
+                c.CreateControl((RSControl)r.Clone());
+            return c;
         }
 
         [Category("Layout")]

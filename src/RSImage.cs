@@ -62,9 +62,9 @@ namespace RuneScape_Interface_Maker
                 return imageLocation;
             }
             // Each built-in name selects a resource image, and "None" gives an empty bitmap of the
-            // current size. Anything else is loaded as a file path, and Image.FromFile throws if
-            // it cannot be read. Only a file resizes the control; built-in images keep the current
-            // size.
+            // current size, at least 1 by 1. Anything else is loaded as a file path, and
+            // Image.FromFile throws if it cannot be read. Only a file resizes the control; built-in
+            // images keep the current size.
             set
             {
                 if (value == "Resources.Button")
@@ -76,7 +76,7 @@ namespace RuneScape_Interface_Maker
                 }
                 else if (value == "None")
                 {
-                    img = new Bitmap(size.Width, size.Height);
+                    img = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
                 }
                 else {
                     Image tmpImg = Image.FromFile(value);

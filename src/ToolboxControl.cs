@@ -104,7 +104,7 @@ namespace RuneScape_Interface_Maker
             set
             {
                 this.caption = value;
-                this.panel2.Invalidate();
+                this.panel1.Invalidate();
             }
         }
 
@@ -120,18 +120,18 @@ namespace RuneScape_Interface_Maker
 
         private void ToolboxControl_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(SystemBrushes.ControlDark), 0, 0, this.Width - 1, this.Height - 1);
-            e.Graphics.DrawRectangle(new Pen(SystemBrushes.ControlDark), 0, 0, this.Width - 1, 18);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, this.Width - 1, this.Height - 1);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, this.Width - 1, 18);
             this.panel1.Invalidate();
             this.panel2.Invalidate();
         }
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(SystemBrushes.ControlDark), 0, 0, this.Width - 1, this.Height - 1);
-            e.Graphics.DrawRectangle(new Pen(SystemBrushes.ControlDark), 0, 0, this.Width - 1, 18);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, this.Width - 1, this.Height - 1);
+            e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, this.Width - 1, 18);
             
-            Color c = Color.Black;
+            Brush c = Brushes.Black;
 
             if (!this.Focused)
             {
@@ -143,14 +143,15 @@ namespace RuneScape_Interface_Maker
                 LinearGradientBrush b = new LinearGradientBrush(new Rectangle(1, 1, Width - 2, 17),
                     gradient1, gradient2, LinearGradientMode.Vertical);
                 e.Graphics.FillRectangle(b, 1, 1, this.Width - 2, 17);
-                c = Color.White;
+                b.Dispose();
+                c = Brushes.White;
             }
-            e.Graphics.DrawString(this.caption, this.f, new SolidBrush(c), 3, 2);
+            e.Graphics.DrawString(this.caption, this.f, c, 3, 2);
         }
 
         private void panel2_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawLine(new Pen(SystemBrushes.ControlDark), 0, 0, 0, this.Height);
+            e.Graphics.DrawLine(SystemPens.ControlDark, 0, 0, 0, this.Height);
             if (this.items != null)
             {
                 if (this.items.Length > 0)
@@ -169,7 +170,7 @@ namespace RuneScape_Interface_Maker
                             e.Graphics.DrawRectangle(new Pen(this.outlineColor), 3, 1 + i * 21, this.Width - 10, 20);
                         }
                         e.Graphics.DrawString(tb.Name, this.f, Brushes.Black, 28, 5 + i * 21);
-                        e.Graphics.DrawImage(tb.Icon.ToBitmap(), 7, 3 + i * 21, 16, 16);
+                        e.Graphics.DrawIcon(tb.Icon, new Rectangle(7, 3 + i * 21, 16, 16));
                         i ++;
                     }
                 }
@@ -228,7 +229,7 @@ namespace RuneScape_Interface_Maker
                             graf.FillRectangle(new SolidBrush(this.panel2.BackColor), 3, 1 + i * 21, this.Width - 9, 21);
                             graf.FillRectangle(new SolidBrush(this.hoverIndex != this.selectedIndex ? this.fillColor : this.selectedHoverColor), 4, 2 + i * 21, this.Width - 11, 19);
                             graf.DrawRectangle(new Pen(this.outlineColor), 3, 1 + i * 21, this.Width - 10, 20);
-                            graf.DrawImage(tb.Icon.ToBitmap(), 7, 3 + i * 21, 16, 16);
+                            graf.DrawIcon(tb.Icon, new Rectangle(7, 3 + i * 21, 16, 16));
                             graf.DrawString(tb.Name, this.f, Brushes.Black, 28, 5 + i * 21);
                         }
 
@@ -237,21 +238,21 @@ namespace RuneScape_Interface_Maker
 
                             graf.FillRectangle(new SolidBrush(this.selectedColor), 4, 2 + i * 21, this.Width - 11, 19);
                             graf.DrawRectangle(new Pen(this.outlineColor), 3, 1 + i * 21, this.Width - 10, 20);
-                            graf.DrawImage(tb.Icon.ToBitmap(), 7, 3 + i * 21, 16, 16);
+                            graf.DrawIcon(tb.Icon, new Rectangle(7, 3 + i * 21, 16, 16));
                             graf.DrawString(tb.Name, this.f, Brushes.Black, 28, 5 + i * 21);
                         }
 
                         else if (previous == i && previous < hoverIndex)
                         {
                             graf.FillRectangle(new SolidBrush(this.panel2.BackColor), 3, 1 + i * 21, this.Width - 9, 21);
-                            graf.DrawImage(tb.Icon.ToBitmap(), 7, 3 + i * 21, 16, 16);
+                            graf.DrawIcon(tb.Icon, new Rectangle(7, 3 + i * 21, 16, 16));
                             graf.DrawString(tb.Name, this.f, Brushes.Black, 28, 5 + i * 21);
                         }
                         else if (previous == i && previous > hoverIndex)
                         {
                             graf.FillRectangle(new SolidBrush(this.panel2.BackColor), 3, 1 + i * 21, this.Width - 9, 21);
                             graf.DrawRectangle(new Pen(this.outlineColor), 3, 1 + hoverIndex * 21, this.Width - 10, 20);
-                            graf.DrawImage(tb.Icon.ToBitmap(), 7, 3 + i * 21, 16, 16);
+                            graf.DrawIcon(tb.Icon, new Rectangle(7, 3 + i * 21, 16, 16));
                             graf.DrawString(tb.Name, this.f, Brushes.Black, 28, 5 + i * 21);
                         }
                         i++;
@@ -266,6 +267,7 @@ namespace RuneScape_Interface_Maker
             {
                 graf.DrawString("No items.", this.f, Brushes.Black, 4, 2);
             }
+            graf.Dispose();
         }
 
         private void panel1_MouseMove(object sender, MouseEventArgs e)
@@ -343,7 +345,7 @@ namespace RuneScape_Interface_Maker
 
         private void panel2_DoubleClick(object sender, EventArgs e)
         {
-            if (this.j != null)
+            if (this.j != null && this.items != null && this.hoverIndex < this.items.Length)
                 this.j(this, new ItemDoubleClickedEventArgs(this.selectedIndex));
         }
         

@@ -190,6 +190,11 @@ namespace RuneScape_Interface_Maker.Tests
             Assert.ThrowsAny<Exception>(() => location.SetValue(image, bad));
             Assert.Same(before, image.Image);
             Assert.Equal("Resources.Item", image.ImageLocation);
+
+            RSImage fresh = (RSImage)Add(2);
+            Assert.Equal(Size.Empty, fresh.Size);
+            TypeDescriptor.GetProperties(fresh)["ImageLocation"].SetValue(fresh, "None");
+            Assert.Equal("None", fresh.ImageLocation);
         }
 
         static GridItem Find(GridItem item, string label)

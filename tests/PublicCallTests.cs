@@ -15,6 +15,7 @@ namespace RuneScape_Interface_Maker.Tests
             Assert.True(ClassScanner.HasMethod(OneMethod, "addText", "void", new[] { "int", "String" }));
             Assert.True(ClassScanner.HasMethod(Overloads, "addText", "void", new[] { "String" }));
             Assert.True(ClassScanner.HasMethod(Overloads, "addText", "void", new[] { "int", "String" }));
+            Assert.True(ClassScanner.HasMethod("void reset() {\n}\n", "reset", "void", new string[0]));
 
             Assert.False(ClassScanner.HasMethod(OneMethod, "addText", "void", new[] { "String", "int" }));
             Assert.False(ClassScanner.HasMethod(OneMethod, "addText", "void", new[] { "int" }));
@@ -41,16 +42,25 @@ namespace RuneScape_Interface_Maker.Tests
             from.Location = new Point(7, 9);
             RSLabel label = new RSLabel { Text = "Hi" };
             from.CreateControl(label);
+            RSPanel panel = new RSPanel();
+            from.CreateControl(panel);
+            panel.CreateControl(new RSLabel());
 
             Interface copy = new Interface(from);
             Assert.Equal("Resources.Button", copy.ImageLocation);
             Assert.Same(from.Image, copy.Image);
             Assert.Equal(new Size(300, 200), copy.Size);
             Assert.Equal(new Point(7, 9), copy.Location);
-            RSLabel child = Assert.IsType<RSLabel>(Assert.Single(copy.Controls));
+            Assert.Equal(2, copy.Controls.Count);
+            RSLabel child = Assert.IsType<RSLabel>(copy.Controls[0]);
             Assert.NotSame(label, child);
             Assert.Equal("Hi", child.Text);
             Assert.Same(copy, child.Owner);
+
+            RSPanel panelCopy = Assert.IsType<RSPanel>(copy.Controls[1]);
+            Assert.Same(panelCopy, Assert.Single(panelCopy.Controls).Owner);
+            panelCopy.CreateControl(new RSLabel());
+            Assert.Single(panel.Controls);
         }
     }
 }
