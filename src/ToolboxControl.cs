@@ -291,17 +291,17 @@ namespace RuneScape_Interface_Maker
             
         }
 
-        private EventHandler h;
+        private EventHandler selectedIndexChanged;
 
         public event EventHandler SelectedIndexChanged
         {
             add
             {
-                this.h = this.h + value;
+                this.selectedIndexChanged = this.selectedIndexChanged + value;
             }
             remove
             {
-                this.h = this.h - value;
+                this.selectedIndexChanged = this.selectedIndexChanged - value;
             }
         }
         
@@ -319,8 +319,8 @@ namespace RuneScape_Interface_Maker
             this.selectedIndex = this.hoverIndex;
             this.panel2.Invalidate();
 
-            if (this.h != null)
-                this.h(this, new EventArgs());
+            if (this.selectedIndexChanged != null)
+                this.selectedIndexChanged(this, new EventArgs());
         }
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)
@@ -329,24 +329,24 @@ namespace RuneScape_Interface_Maker
             panel1.Invalidate();
         }
 
-        private EventHandler j;
+        private EventHandler itemDoubleClicked;
 
         public event EventHandler ItemDoubleClicked
         {
             add
             {
-                this.j = this.j + value;
+                this.itemDoubleClicked = this.itemDoubleClicked + value;
             }
             remove
             {
-                this.j = this.j - value;
+                this.itemDoubleClicked = this.itemDoubleClicked - value;
             }
         }
 
         private void panel2_DoubleClick(object sender, EventArgs e)
         {
-            if (this.j != null && this.items != null && this.hoverIndex < this.items.Length)
-                this.j(this, new ItemDoubleClickedEventArgs(this.selectedIndex));
+            if (this.itemDoubleClicked != null && this.items != null && this.hoverIndex < this.items.Length)
+                this.itemDoubleClicked(this, new ItemDoubleClickedEventArgs(this.selectedIndex));
         }
         
     }
