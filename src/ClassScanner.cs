@@ -61,13 +61,10 @@ namespace RuneScape_Interface_Maker
 
                 if (found != 1 && found != 0)
                 {
-                    int d;
                     do
                     {
-                        d = HasMethod(text, name, methodType, parameterTypes, ref startIndex);
-                        test = d;
-
-                    } while (d == 2);
+                        test = HasMethod(text, name, methodType, parameterTypes, ref startIndex);
+                    } while (test == 2);
                 }
                 if (test == 0)
                     return false;

@@ -123,10 +123,7 @@ namespace RuneScape_Interface_Maker
                 obj.DrawingValue = text;
                 obj.DrawingType = text.GetType();
 
-                DrawingObject[] obja = new DrawingObject[1];
-                obja[0] = obj;
-
-                return obja;
+                return new DrawingObject[] { obj };
             }
         }
     }

@@ -79,9 +79,8 @@ namespace RuneScape_Interface_Maker
                     img = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
                 }
                 else {
-                    Image tmpImg = Image.FromFile(value);
-                    img = tmpImg;
-                    size = new Size(tmpImg.Width, tmpImg.Height);
+                    img = Image.FromFile(value);
+                    size = new Size(img.Width, img.Height);
                 }
                 imageLocation = value;
             }

@@ -89,9 +89,7 @@ namespace RuneScape_Interface_Maker
                 DrawingObject dobj = new DrawingObject();
                 dobj.DrawingType = Properties.Resources.baxe.GetType();
                 dobj.DrawingValue = Properties.Resources.baxe;
-                DrawingObject[] thing = new DrawingObject[1];
-                thing[0] = dobj;
-                return thing;
+                return new DrawingObject[] { dobj };
             }
         }
     }

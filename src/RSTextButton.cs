@@ -135,9 +135,8 @@ namespace RuneScape_Interface_Maker
                 }
                 else
                 {
-                    Image im = Image.FromFile(value);
-                    img = im;
-                    size = new Size(im.Width, im.Height);
+                    img = Image.FromFile(value);
+                    size = new Size(img.Width, img.Height);
                 }
                 // Stored only after the image loads, so a failed load leaves both the old path and
                 // the old image in place.
@@ -183,11 +182,7 @@ namespace RuneScape_Interface_Maker
                 objb.DrawingValue = img;
                 objb.DrawingType = img.GetType();
 
-                DrawingObject[] obja = new DrawingObject[2];
-                obja[0] = obj;
-                obja[1] = objb;
-
-                return obja;
+                return new DrawingObject[] { obj, objb };
             }
         }
     }

@@ -13,8 +13,7 @@ namespace RuneScape_Interface_Maker
             string ver = c.DownloadString("http://updates.example/imversion.txt");
             ver = ver.Replace("\r", "");
             string[] vers = ver.Split('\n');
-            string v = vers[0];
-            if (v == version) return false;
+            if (vers[0] == version) return false;
             return true;
         }
 
