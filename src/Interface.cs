@@ -89,10 +89,10 @@ namespace RuneScape_Interface_Maker
             {
                 if (value == "Resources.Button")
                 {
-                    img = RuneScape_Interface_Maker.Properties.Resources.Button;
+                    img = Properties.Resources.Button;
                 }
                 else if (value == "Resources.Item") {
-                    img = RuneScape_Interface_Maker.Properties.Resources.itemspr;
+                    img = Properties.Resources.itemspr;
                 }
                 else if (value == "None" || value == "")
                 {

@@ -9,12 +9,12 @@ namespace RuneScape_Interface_Maker
     public class RSChar : RSControl
     {
         Size size = new Size(Resources.man.Width, Resources.man.Height);
-        Bitmap b = Resources.man;
+        Bitmap image = Resources.man;
         Point location = new Point(0, 0);
 
         public RSChar()
         {
-            this.b.MakeTransparent(Color.Magenta);
+            this.image.MakeTransparent(Color.Magenta);
         }
 
         public override string ControlType
@@ -54,8 +54,8 @@ namespace RuneScape_Interface_Maker
             get
             {
                 DrawingObject d = new DrawingObject();
-                d.DrawingType = global::RuneScape_Interface_Maker.Properties.Resources.man.GetType();
-                d.DrawingValue = this.b;
+                d.DrawingType = Resources.man.GetType();
+                d.DrawingValue = this.image;
                 return new DrawingObject[] { d };
             }
         }

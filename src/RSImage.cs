@@ -13,7 +13,7 @@ namespace RuneScape_Interface_Maker
     {
         private Size size = new System.Drawing.Size(0, 0);
         private Point location = new Point(0, 0);
-        private Image img = RuneScape_Interface_Maker.Properties.Resources.itemspr;
+        private Image img = Properties.Resources.itemspr;
         private string imageLocation = "Resources.Item";
 
         public RSImage() { }
@@ -69,10 +69,10 @@ namespace RuneScape_Interface_Maker
             {
                 if (value == "Resources.Button")
                 {
-                    img = RuneScape_Interface_Maker.Properties.Resources.Button;
+                    img = Properties.Resources.Button;
                 }
                 else if (value == "Resources.Item") {
-                    img = RuneScape_Interface_Maker.Properties.Resources.itemspr;
+                    img = Properties.Resources.itemspr;
                 }
                 else if (value == "None")
                 {

@@ -109,8 +109,8 @@ namespace RuneScape_Interface_Maker
             get
             {
                 DrawingObject d = new DrawingObject();
-                d.DrawingType = global::RuneScape_Interface_Maker.Properties.Resources.spb.GetType();
-                d.DrawingValue = global::RuneScape_Interface_Maker.Properties.Resources.spb;
+                d.DrawingType = Resources.spb.GetType();
+                d.DrawingValue = Resources.spb;
                 return new DrawingObject[] { d };
             }
         }
