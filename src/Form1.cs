@@ -138,7 +138,7 @@ namespace RuneScape_Interface_Maker
             {
                 if (d.DrawingType == typeof(string))
                 {
-                    Font font = fonts[1];
+                    Font font = fonts[(int)RSLabel.FontStyles.Normal];
                     Color color = Color.Black;
                     Point at = p;
                     if (c is RSLabel)

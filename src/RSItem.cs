@@ -43,7 +43,7 @@ namespace RuneScape_Interface_Maker
         }
 
         /// <summary>
-        /// Counted in item slots, not pixels; this hides the inherited pixel Width name.
+        /// Counted in item slots, not pixels.
         /// </summary>
         [Category("Display"), Description("The width of the group in items.")]
         public int Width
